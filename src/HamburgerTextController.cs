@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class HamburgerTextController : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Rebuilt every frame, so the label always matches the current hamburger count.
+        GetComponent<TextMesh>().text = string.Empty + arcadeController.instance.GetHamburgerCount();
+    }
+
+}
