@@ -37,7 +37,7 @@ public class ComputerTriggerLeft : MonoBehaviour
             {
                 // Disarmed before dropping, so each arming yields at most one potion.
                 arcadeController.instance.SetCanDropLeftFalse();
-                SpawnerFruit.instance.DropGreenPotion();
+                StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 
             }
             

@@ -36,7 +36,7 @@ public class ComputerTriggerRight : MonoBehaviour {
             {
                 // Disarmed before dropping, so each arming yields at most one potion.
                 arcadeController.instance.SetCanDropRightFalse();
-                SpawnerFruit.instance.DropGreenPotion();
+                StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 
             }
            

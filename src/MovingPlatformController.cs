@@ -49,15 +49,14 @@ public class MovingPlatformController : MonoBehaviour {
             if (arcadeController.instance.getCurrentDay() > 2)
             {
                 transform.Translate(MovingDirectionHorizontal * Time.smoothDeltaTime * speed);
-                // Past x -3 the direction is set to -1 and past 3 to +1, so these checks keep the
-                // current heading rather than reversing it.
+                // Turns back past x -3 and past 3, so the platform goes side to side.
                 if (transform.position.x < -3)
                 {
-                    MovingDirectionHorizontal.x = -1;
+                    MovingDirectionHorizontal.x = 1;
                 }
                 if (transform.position.x > 3)
                 {
-                    MovingDirectionHorizontal.x = 1;
+                    MovingDirectionHorizontal.x = -1;
                 }
 
             }

@@ -25,7 +25,7 @@ public class TopTriggerLeft : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other){
 		if(other.tag == "Player" && arcadeController.instance.GetCanDropTOPLeft()){
 			arcadeController.instance.SetCanDropTOPLeftFalse();
-			SpawnerFruit.instance.DropGreenPotion();
+			StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 		}
 	}
 	/// <summary>

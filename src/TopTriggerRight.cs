@@ -30,7 +30,7 @@ public class TopTriggerRight : MonoBehaviour {
 		if(other.tag == "Player" 
 			&& arcadeController.instance.GetCanDropTOPRight()
 			){
-				SpawnerFruit.instance.DropGreenPotion();
+				StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 				arcadeController.instance.SetCanDropTOPRightFalse();
 			}
 			// This check is separate from the one above, so a single entry can drop both a potion

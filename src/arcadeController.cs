@@ -291,10 +291,10 @@ public class arcadeController : MonoBehaviour
         yield return new WaitForSeconds(4.5f);
         localKidCount = GetKidCount();
         ResetKidCount();
-        StartCoroutine(Summary());
         // Prefs are written after the kid count reset, so they still hold the cave count but not
         // the kid count.
         EndOfDayPrefs();
+        StartCoroutine(Summary());
         Debug.Log("Kid Count:");
         Debug.Log(GetKidCount());
         Debug.Log("Cave Count:");

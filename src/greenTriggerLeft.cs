@@ -35,7 +35,7 @@ public class greenTriggerLeft : MonoBehaviour {
             {
                 // Disarmed before dropping, so each arming yields at most one potion.
                 arcadeController.instance.SetCanDropGreenLeftFalse();
-                SpawnerFruit.instance.DropGreenPotion();
+                StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 
             }
 

@@ -37,7 +37,7 @@ public class greenTriggerRight : MonoBehaviour
             {
                 // Disarmed before dropping, so each arming yields at most one potion.
                 arcadeController.instance.SetCanDropGreenRightFalse();
-                SpawnerFruit.instance.DropGreenPotion();
+                StartCoroutine(SpawnerFruit.instance.DropGreenPotion());
 
             }
 
