@@ -24,7 +24,28 @@ public static class Level
 
     public static string Text(string name) => Find(name)?.GetComponent<TextMesh>()?.text ?? Find(name)?.GetComponent<GUIText>()?.text;
 
-    public static Rigidbody2D Player => Find("Player").GetComponent<Rigidbody2D>();
+    public static Rigidbody2D Player => arcadeController.instance.Harambe.GetComponent<Rigidbody2D>();
+
+    public static bool Alive => arcadeController.instance.GetHarambeAlive();
+
+    /// <summary>Puts the player at a spot, at rest.</summary>
+    public static void Place(float x, float y)
+    {
+        Player.position = new Vector2(x, y);
+        Player.velocity = Vector2.zero;
+    }
+
+    /// <summary>Takes the player out of play, so that no kid can end the game.</summary>
+    public static void Park() => arcadeController.instance.Harambe.SetActive(false);
+
+    /// <summary>Drops a copy of one of the level's item prefabs at a spot.</summary>
+    public static GameObject Drop(string prefab, float x, float y)
+    {
+        GameObject original = SpawnerFruit.instance.fruits.Concat(BonusRoundItemController.instance.items).First(o => o.name == prefab);
+        return Object.Instantiate(original, new Vector3(x, y, 1), Quaternion.identity);
+    }
+
+    public static void Run(float seconds) => Engine.Run(seconds);
 
     /// <summary>Runs frames until the condition holds, at most the given seconds; true when it held.</summary>
     public static bool RunUntil(System.Func<bool> condition, float seconds)
