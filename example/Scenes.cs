@@ -156,7 +156,7 @@ public static class Scenes
         Trigger<TopTriggerRight>(16.5f, 4);
         Trigger<BottomTrigger>(-12, -8.5f);
         Trigger<topChuckTrigger>(-12, -6);
-        Trigger<nunChuckTrigger>(-14.5f, -8.5f);
+        Trigger<nunChuckTrigger>(-14.5f, -4);
         Trigger<TreasureTrigger1>(-2, -8.5f);
         Trigger<TreasureTrigger2>(-2, -6);
         Trigger<EasterEgg>(4, -8.5f);
