@@ -33,18 +33,24 @@ public static class Program
             }
             Engine.SetAxis(axis);
             if (jump) Engine.Press("Fire1");
-            Engine.Step();
-            Engine.Run(seconds - Engine.FrameSeconds);
+            var messages = new List<string>();
+            for (int frame = Math.Max(1, (int)Math.Round(seconds / Engine.FrameSeconds)); frame > 0; frame--)
+            {
+                Engine.Step();
+                Screen(messages);
+            }
             Engine.SetAxis(0);
-            Console.WriteLine(Screen());
+            Console.WriteLine(Screen(messages));
         }
     }
 
-    /// <summary>Game time, scene, the HUD's score, lives and day, kids, the player and the messages.</summary>
-    static string Screen()
+    /// <summary>
+    /// Game time, scene, the HUD's score, lives and day, kids, the player, and the texts of the
+    /// messages that were on screen while the command ran.
+    /// </summary>
+    static string Screen(List<string> messages)
     {
         var hud = new Dictionary<string, string>();
-        var messages = new List<string>();
         string player = "-";
         foreach (GameObject o in Engine.Objects)
         {
