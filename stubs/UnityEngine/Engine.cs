@@ -189,24 +189,14 @@ namespace UnityEngine
             r.yieldFrame = frame;
         }
 
-        internal static void StopInactiveCoroutines()
-        {
-            foreach (Routine r in coroutines.ToArray())
-                if (!r.owner.gameObject.activeInHierarchy)
-                {
-                    r.done = true;
-                    coroutines.Remove(r);
-                }
-        }
+        internal static void StopInactiveCoroutines() => Stop(r => !r.owner.gameObject.activeInHierarchy);
 
-        internal static void StopCoroutine(IEnumerator routine)
+        internal static void StopCoroutine(IEnumerator routine) => Stop(r => r.routine == routine);
+
+        static void Stop(Predicate<Routine> which)
         {
-            foreach (Routine r in coroutines.ToArray())
-                if (r.routine == routine)
-                {
-                    r.done = true;
-                    coroutines.Remove(r);
-                }
+            foreach (Routine r in coroutines.FindAll(which)) r.done = true;
+            coroutines.RemoveAll(which);
         }
 
         internal static void DestroyLater(Object obj, float seconds) { doomed.Add((obj, now + seconds)); }
