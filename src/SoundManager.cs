@@ -38,11 +38,15 @@ public class SoundManager : MonoBehaviour {
     }
 
     public static void SetFadeInFalse () {
-        instance.StopCoroutine (fadeIn);
+        if (fadeIn != null) {
+            instance.StopCoroutine (fadeIn);
+        }
     }
 
     public static void SetFadeOutFalse () {
-        instance.StopCoroutine (fadeOut);
+        if (fadeOut != null) {
+            instance.StopCoroutine (fadeOut);
+        }
     }
 
     static IEnumerator FadeIn (AudioSource source, float speed, float maxVolume) {

@@ -125,7 +125,9 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
-        public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutine(routine);
+        /// <summary>As Unity does, a null routine throws.</summary>
+        public void StopCoroutine(IEnumerator routine) =>
+            Engine.StopCoroutine(routine ?? throw new System.NullReferenceException("routine is null"));
     }
 
     public class Transform : Component
