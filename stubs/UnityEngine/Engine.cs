@@ -203,12 +203,6 @@ namespace UnityEngine
 
         static void Kill(Object obj)
         {
-            if (obj is Component c)
-            {
-                c.destroyed = true;
-                c.gameObject.components.Remove(c);
-                return;
-            }
             var o = (GameObject)obj;
             if (o.destroyed) return;
             o.destroyed = true;

@@ -41,7 +41,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object obj)
         {
-            (obj as GameObject ?? ((Component)obj).gameObject).kept = true;
+            ((GameObject)obj).kept = true;
         }
     }
 
@@ -90,7 +90,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : class
         {
             foreach (Component c in components)
-                if (c is T found && !c.destroyed) return found;
+                if (c is T found) return found;
             return null;
         }
 
@@ -106,9 +106,9 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public string tag => gameObject.tag;
 
-        internal override bool dead => destroyed || gameObject.destroyed;
+        internal override bool dead => gameObject.destroyed;
 
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
     }

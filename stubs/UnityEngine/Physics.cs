@@ -6,7 +6,6 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float gravityScale = 1f;
         public bool isKinematic;
 
         public Vector2 position
@@ -76,14 +75,14 @@ namespace UnityEngine
             {
                 Rigidbody2D body = o.GetComponent<Rigidbody2D>();
                 if (body == null) continue;
-                if (!body.isKinematic) body.velocity.y -= Gravity * body.gravityScale * dt;
+                if (!body.isKinematic) body.velocity.y -= Gravity * dt;
                 body.position += body.velocity * dt;
             }
 
             var boxes = new List<Collider2D>();
             foreach (GameObject o in live)
                 foreach (Component c in o.components)
-                    if (c is Collider2D box && box.enabled && !box.destroyed) boxes.Add(box);
+                    if (c is Collider2D box && box.enabled) boxes.Add(box);
 
             var now = new Dictionary<(Collider2D, Collider2D), Vector2>();
             for (int i = 0; i < boxes.Count; i++)
