@@ -210,12 +210,19 @@ public class PlayerController : MonoBehaviour {
 			Destroy(obj, 2);
 		}
 
+		if ( other.tag == "Computer" && arcadeController.instance.GetHarambeAlive())
+		{
+			Destroy(other.gameObject);
+			arcadeController.instance.AddComputerCount();
+		}
+
         // The treasure only pays out while the key is held, and opening it spends the key.
         if (other.tag == "MegaTreasure" && arcadeController.instance.playerHasGotKey && arcadeController.instance.GetHarambeAlive())
         {
             arcadeController.instance.playerHasGotKey = false;
 
             arcadeController.instance.treasureOpen = true;
+            arcadeController.instance.AddTreasureCount();
 
             string scoreOH = string.Empty;
 

@@ -39,9 +39,13 @@ public class PickupTests
         Assert.Equal(0, Pick("ExtraLife", "1 UP"));
         Assert.Equal((1, 1, 1, 4), (Arcade.GetPizzaCount(), Arcade.GetNunChuckCount(), Arcade.GetHamburgerCount(), Arcade.getLives()));
         Assert.Equal(2, Arcade.GetItemsCollected());
+        Assert.Equal(0, Pick("Computer", null));
+        Assert.Equal(1, Arcade.GetComputerCount());
+        Assert.Null(Level.Find("Computer(Clone)"));
 
         Assert.Equal(0, Pick("MegaTreasure", null));
         Assert.False(Arcade.treasureOpen);
+        Assert.Equal(0, Arcade.GetTreasureCount());
         Level.Place(-8, -8.5f);
         Level.Run(0.1f);
         Assert.Equal(2500, Pick("BonusKey", "2500"));
@@ -50,6 +54,7 @@ public class PickupTests
         Assert.Equal(10000, Pick("MegaTreasure", "10000"));
         Assert.True(Arcade.treasureOpen);
         Assert.False(Arcade.playerHasGotKey);
+        Assert.Equal(1, Arcade.GetTreasureCount());
 
         Level.Place(8, -6.6f);
         Engine.Step();
