@@ -23,7 +23,6 @@ public class BonusTimerController : MonoBehaviour {
     public void UpdateLevelTimer (float totalSeconds) {
         int minutes = Mathf.FloorToInt (totalSeconds / 60f);
         int seconds = Mathf.RoundToInt (totalSeconds % 60f);
-        string secondsA = totalSeconds.ToString ();
 
         // RoundToInt can turn 59.6 into 60, so this carries it into minutes, e.g. 119.7s gives
         // 2:00.
@@ -33,11 +32,11 @@ public class BonusTimerController : MonoBehaviour {
         }
 
         GetComponent<TextMesh> ().text =
-            secondsA;
+            minutes + ":" + seconds.ToString ("00");
 
         // Plays the tick at most once per period against game time, e.g. every 0.1s.
         if (Time.time > nextActionTime) {
-            nextActionTime += period;
+            nextActionTime = Time.time + period;
             SoundManager.PlayMusic (2, MainMenu.instance.rndGameSounds[1]);
         }
 

@@ -36,8 +36,9 @@ public class HarambeAnimation : MonoBehaviour
         deltaTime += Time.deltaTime;
 
         // Leftover time carries over. With frameSeconds 0.25 and 0.6 s elapsed, two frames advance
-        // and 0.1 s remains. frameSeconds must be above zero or this loop never exits.
-        while (deltaTime >= frameSeconds)
+        // and 0.1 s remains. frameSeconds must be above zero or this loop never exits. Once dead,
+        // the time is left to the death frames, which share the frame index.
+        while (!isDead && deltaTime >= frameSeconds)
         {
             deltaTime -= frameSeconds;
             frame++;
@@ -52,7 +53,7 @@ public class HarambeAnimation : MonoBehaviour
             }
         }
 
-        spr.sprite = sprites[frame];
+        spr.sprite = sprites[frame % sprites.Length];
 
         if(HarambeAnimation.isDead == true)
         {
@@ -71,7 +72,7 @@ public class HarambeAnimation : MonoBehaviour
                 }
             }
 
-            spr.sprite = deathSprites[frame];
+            spr.sprite = deathSprites[frame % deathSprites.Length];
             Debug.Log("Harambe Dead");
         } 
     }

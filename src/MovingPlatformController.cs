@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Drives one platform: side to side on normal days after day 2, up and down three times faster in
-/// the bonus round. The last instance to wake becomes the static instance.
+/// the bonus round. The first instance to wake stays the static instance.
 /// </summary>
 public class MovingPlatformController : MonoBehaviour {
 
@@ -16,10 +16,11 @@ public class MovingPlatformController : MonoBehaviour {
 	void Awake () {
         Debug.Log("start MovingPlatformController");
 
-        // A second copy destroys its own object, but the line below still points instance at it.
+        // A second copy destroys its own object and leaves instance on the first.
         if (instance != null && instance != this)
         {
             Destroy(this.gameObject);
+            return;
         }
 
         instance = this;

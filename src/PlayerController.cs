@@ -41,6 +41,7 @@ public class PlayerController : MonoBehaviour {
         if (instance != null && instance != this)
         {
             Destroy(this.gameObject);
+            return;
         }
 
         instance = this;

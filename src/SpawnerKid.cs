@@ -17,9 +17,10 @@ public class SpawnerKid : MonoBehaviour {
 
 	void Awake(){
 		Debug.Log("start Spawner");
-		// A second copy destroys its own object, but instance is still set to it on the next line.
+		// A second copy destroys its own object and leaves instance on the first.
 		if (instance != null && instance != this){
 		         Destroy(this.gameObject);
+		         return;
 		}
 		instance = this;
 	}

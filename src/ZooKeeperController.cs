@@ -9,6 +9,7 @@ public class ZooKeeperController : MonoBehaviour {
 	private Animator animZooKeeper;
 	private Vector3 MovingDirection = Vector3.right;
 	bool resetZK;
+	bool waitZK;
 	
 	void Awake () {
 		animZooKeeper = GetComponent<Animator> ();
@@ -29,13 +30,14 @@ public class ZooKeeperController : MonoBehaviour {
 			// Walks right until x reaches -14.
 			if(this.transform.position.x < -14){
 				this.transform.Translate(MovingDirection * Time.smoothDeltaTime * 3f);
-			}else{
-				// This runs on every frame past -14, so several delayed coroutines can stack up
-				// before resetZK is consumed.
+			}else if(!waitZK){
+				// Started once per walk; waitZK is cleared with the reset.
+				waitZK = true;
 				StartCoroutine(MoveZooKeeper());
 			}
 			if(resetZK == true){
 				resetZK = false;
+				waitZK = false;
 				arcadeController.instance.moveZooKeeper = false;
 				// The reset also clears moveZooKeeper, so the keeper stays at its start until it
 				// is told to move again.

@@ -81,10 +81,10 @@ public class arcadeController : MonoBehaviour
     private void Awake()
     {
         Debug.Log("start arcade controller");
-        // A second controller destroys its own object, but instance is still reassigned to it on
-        // the next line.
+        // A second controller destroys its own object and leaves instance on the first.
         if (instance != null && instance != this){
             Destroy(gameObject);
+            return;
         }
         instance = this;
     }
@@ -147,10 +147,11 @@ public class arcadeController : MonoBehaviour
             SpawnerFruit.instance.DropHamburger();
             ResetItemsCollected();
         }
-        // This starts a new HarambeDied coroutine on every frame while lives stay at or below
-        // zero, since nothing here clears the condition.
-        if (getLives() <= 0)
+        // At zero lives the death sequence starts once; clearing gameActive keeps the branch below
+        // from starting it again.
+        if (getLives() <= 0 && gameActive == true)
         {
+            gameActive = false;
             StartCoroutine(HarambeDied());
         }
         // gameActive is cleared first so the death sequence starts only once even though Update

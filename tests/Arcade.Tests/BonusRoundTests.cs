@@ -24,7 +24,7 @@ public class BonusRoundTests
         float platform = MovingPlatformController.instance.transform.position.y;
         Level.Run(1);
         Assert.True(MovingPlatformController.instance.transform.position.y > platform + 5);
-        Assert.Equal(29, float.Parse(Level.Text("BonusTimer"), System.Globalization.CultureInfo.InvariantCulture), 0.05f);
+        Assert.Equal("0:29", Level.Text("BonusTimer"));
         Assert.Equal(MainMenu.instance.rndGameSounds[1], SoundManager.trackList[2].audioSource.clip);
         SpriteRenderer treasure = Level.Find("MegaTreasure").GetComponent<SpriteRenderer>();
         Assert.Equal("closedMegaTreasure", treasure.sprite.name);

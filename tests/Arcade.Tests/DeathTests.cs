@@ -48,11 +48,18 @@ public class DeathTests
         Assert.Equal(4, Arcade.GetKidCount());
         Assert.Equal(score, Arcade.getScore());
 
+        // The keeper walks out again at the next death.
+        Assert.True(Level.RunUntil(() => Arcade.getLives() == 1, 100));
+        Level.Run(1.1f);
+        Assert.True(zooKeeper.position.x > -15.4f);
+
         Assert.True(Level.RunUntil(() => Arcade.getLives() == 0, 200));
         score = Arcade.getScore();
         float died = Time.time;
         Assert.True(Level.RunUntil(() => Level.Text("GameOverText(Clone)") == "Game Over", 6));
         Assert.InRange(Time.time - died, 5, 5.1f);
+        Level.Run(0.1f);
+        Assert.Single(Level.All("GameOverText(Clone)"));
         Assert.True(Level.RunUntil(() => Engine.SceneName == "HighScore", 3));
         Assert.Equal(score, MainMenu.instance.playerOneScore);
     }

@@ -106,6 +106,12 @@ public class HudAndSceneryTests
         body.velocity = new Vector2(0, 5);
         Assert.True(Level.RunUntil(() => body.velocity.y <= 0, 0.2f));
         Assert.True(HarambeAnimation.isJumping);
+
+        HarambeAnimation.isDead = true;
+        Engine.Step();
+        var dying = new System.Collections.Generic.HashSet<string>();
+        Assert.False(Level.RunUntil(() => { dying.Add(sprite.sprite.name); return false; }, 2.5f));
+        Assert.Equal(new System.Collections.Generic.HashSet<string> { "harambeDeath0", "harambeDeath1" }, dying);
     }
 
     [Fact]

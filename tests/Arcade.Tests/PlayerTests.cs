@@ -9,6 +9,9 @@ public class PlayerTests
     {
         Level.Start();
         Assert.True(Level.RunUntil(() => Level.Alive, 4));
+        Object.Instantiate(Level.Player.gameObject, new Vector3(-10, -8.5f, 1), Quaternion.identity);
+        Engine.Step();
+        Assert.Same(Level.Player.GetComponent<PlayerController>(), PlayerController.instance);
         SpriteRenderer sprite = Level.Player.GetComponent<SpriteRenderer>();
         float x = Level.Player.position.x;
         var shown = new HashSet<string>();
