@@ -35,7 +35,7 @@ public class BottomTrigger : MonoBehaviour
     IEnumerator ResetPizzaTriggerCORU()
     {
         // The window closes 0.535 s after entry, and every entry starts its own timer.
-        yield return new WaitForSeconds((float)0.5350f);
+        yield return new WaitForSeconds(0.5350f);
         arcadeController.instance.SetCanDropPizzaFalse();
 
     }

@@ -24,7 +24,7 @@ public class ComputerTriggerLeft : MonoBehaviour
     IEnumerator ResetRightTriggerCORU()
     {
         // The right side stays armed for 0.5125 s after the player exits here.
-        yield return new WaitForSeconds((float)0.5125f);
+        yield return new WaitForSeconds(0.5125f);
         arcadeController.instance.SetCanDropRightFalse();
     }
 

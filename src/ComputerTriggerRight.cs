@@ -23,7 +23,7 @@ public class ComputerTriggerRight : MonoBehaviour {
     IEnumerator ResetLefttTriggerCORU()
     {
         // The left side stays armed for 0.5125 s after the player exits here.
-        yield return new WaitForSeconds((float)0.5125f);
+        yield return new WaitForSeconds(0.5125f);
         arcadeController.instance.SetCanDropLeftFalse();
     }
 

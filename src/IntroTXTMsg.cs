@@ -27,9 +27,9 @@ public class IntroTXTMsg : MonoBehaviour
     {
         while (isBlinking)
         {
-            yield return new WaitForSeconds((float)0.15f);
+            yield return new WaitForSeconds(0.15f);
             GetComponent<TextMesh>().text = "May 28 2016";
-            yield return new WaitForSeconds((float)5.5f);
+            yield return new WaitForSeconds(5.5f);
 
         }
     }

@@ -27,9 +27,9 @@ public class IntroTXTMsgSurvive : MonoBehaviour
     {
         while (isBlinking)
         {
-            yield return new WaitForSeconds((float).75f);
+            yield return new WaitForSeconds(.75f);
             GetComponent<TextMesh>().text = "How Long Can You Survive?";
-                yield return new WaitForSeconds((float)5.5f);
+                yield return new WaitForSeconds(5.5f);
 
         }
     }

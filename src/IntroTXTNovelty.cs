@@ -27,9 +27,9 @@ public class IntroTXTNovelty : MonoBehaviour
     {
         while (isBlinking)
         {
-            yield return new WaitForSeconds((float)0.15f);
+            yield return new WaitForSeconds(0.15f);
             GetComponent<GUIText>().text = "How Long Can You Survive?";
-            yield return new WaitForSeconds((float)5.5f);
+            yield return new WaitForSeconds(5.5f);
 
         }
     }

@@ -27,12 +27,12 @@ public class ItemsTextController : MonoBehaviour
     {
         while (isBlinking)
         {
-            yield return new WaitForSeconds((float).75f);
+            yield return new WaitForSeconds(.75f);
             // Re-read every cycle, so a changed count shows within about 6.25 s. A missing key
             // reads as 0.
             itemsLocal = PlayerPrefs.GetInt("PlayerItemsCollected");
             GetComponent<GUIText>().text = "Items Collected: " + itemsLocal;
-            yield return new WaitForSeconds((float)5.5f);
+            yield return new WaitForSeconds(5.5f);
 
         }
     }

@@ -29,9 +29,9 @@ public class KidsTextController : MonoBehaviour
         kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
         while (isBlinking)
         {
-            yield return new WaitForSeconds((float).15f);
+            yield return new WaitForSeconds(.15f);
             GetComponent<GUIText>().text = "Kids Avoided: " + kidsInCaveLocal;
-            yield return new WaitForSeconds((float)5.5f);
+            yield return new WaitForSeconds(5.5f);
 
         }
     }

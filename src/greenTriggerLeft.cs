@@ -22,7 +22,7 @@ public class greenTriggerLeft : MonoBehaviour {
     IEnumerator ResetRightTriggerCORU()
     {
         // The right side stays armed for 1.5125 s after the player exits here.
-        yield return new WaitForSeconds((float)1.5125f);
+        yield return new WaitForSeconds(1.5125f);
         arcadeController.instance.SetCanDropGreenRightFalse();
     }
 

@@ -24,7 +24,7 @@ public class greenTriggerRight : MonoBehaviour
     IEnumerator ResetLefttTriggerCORU()
     {
         // The left side stays armed for 1.5125 s after the player exits here.
-        yield return new WaitForSeconds((float)1.5125f);
+        yield return new WaitForSeconds(1.5125f);
         arcadeController.instance.SetCanDropGreenLeftFalse();
     }
 
