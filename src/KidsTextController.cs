@@ -25,8 +25,7 @@ public class KidsTextController : MonoBehaviour
 
         // Read once before the loop, so the label keeps the value stored when this object started.
         // A missing key gives 0.
-        int kidsInCaveLocal = 0;
-        kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
+        int kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
         while (isBlinking)
         {
             yield return new WaitForSeconds(.15f);

@@ -10,6 +10,6 @@ public class Pizza_Text_Controller : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Refreshed every frame from the pizza counter.
-		GetComponent<TextMesh>().text = string.Empty + arcadeController.instance.GetPizzaCount(); ;
+		GetComponent<TextMesh>().text = string.Empty + arcadeController.instance.GetPizzaCount();
 	}
 }

@@ -107,9 +107,7 @@ public class PlayerController : MonoBehaviour {
             
             other.gameObject.SetActive(false);
 
-            string scoreOH = string.Empty;
-
-            scoreOH = "2500";
+            string scoreOH = "2500";
          
             SoundManager.PlayMusic(1, MainMenu.instance.rndGameSounds[10]);
 
@@ -155,9 +153,7 @@ public class PlayerController : MonoBehaviour {
 		if ( other.tag == "Pizza" && arcadeController.instance.GetHarambeAlive())
 		{
 			Destroy(other.gameObject);
-			string scoreOH = string.Empty;
-			
-			scoreOH = "1000";
+			string scoreOH = "1000";
 			
 
 
@@ -190,9 +186,7 @@ public class PlayerController : MonoBehaviour {
 		if ( other.tag == "NunChucks" && arcadeController.instance.GetHarambeAlive())
 		{
 			Destroy(other.gameObject);
-			string scoreOH = string.Empty;
-			
-			scoreOH = "2000";
+			string scoreOH = "2000";
 			
 
 
@@ -225,9 +219,7 @@ public class PlayerController : MonoBehaviour {
             arcadeController.instance.treasureOpen = true;
             arcadeController.instance.AddTreasureCount();
 
-            string scoreOH = string.Empty;
-
-            scoreOH = "10000";
+            string scoreOH = "10000";
 
             arcadeController.instance.addToScore(10000);
 

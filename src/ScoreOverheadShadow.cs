@@ -5,10 +5,9 @@ public class ScoreOverheadShadow : MonoBehaviour {
     public GameObject guiCopy;
 
     void Awake () {
-        Vector3 oldPos = transform.position;
         // Sits 0.0025 below the source and one unit nearer in z, so it is drawn as a drop shadow.
-        oldPos = new Vector3(guiCopy.transform.position.x, guiCopy.transform.position.y - 0.0025f, guiCopy.transform.position.z - 1);
-        transform.position = oldPos;
+        Vector3 pos = new Vector3(guiCopy.transform.position.x, guiCopy.transform.position.y - 0.0025f, guiCopy.transform.position.z - 1);
+        transform.position = pos;
     }
 	
 	// Update is called once per frame

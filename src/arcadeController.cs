@@ -187,8 +187,7 @@ public class arcadeController : MonoBehaviour
         PlayerPrefs.SetInt("PlayerLives", getLives());
         PlayerPrefs.SetInt("PlayerKidInCave", GetCaveCount());
         PlayerPrefs.SetInt("PlayerItemsCollected", GetItemsCollected());
-            int getTest = 0;
-        getTest = PlayerPrefs.GetInt("PlayerItemsCollected");
+            int getTest = PlayerPrefs.GetInt("PlayerItemsCollected");
         Debug.Log("LocalTest:");
             Debug.Log(getTest);
     }
@@ -349,8 +348,7 @@ public class arcadeController : MonoBehaviour
         if (!GetHarambeAlive()) {
             ResetSurvivalBonus();
         }
-        int kidsInCaveLocal = 0;
-        kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
+        int kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
         // Every seventh summary runs a bonus round and restarts the counter at 1; the others
         // advance the day.
         if(bonusRoundCounter == 7){

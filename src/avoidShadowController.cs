@@ -7,10 +7,9 @@ public class avoidShadowController : MonoBehaviour {
     public GameObject guiCopy;
     // Use this for initialization
     void Awake() {
-        Vector3 pos = transform.position;
         // 0.0125 lower and 1 unit nearer on z than guiCopy; the starting transform position is
         // discarded.
-        pos = new Vector3(guiCopy.transform.position.x,guiCopy.transform.position.y-0.0125f, guiCopy.transform.position.z-1f);
+        Vector3 pos = new Vector3(guiCopy.transform.position.x,guiCopy.transform.position.y-0.0125f, guiCopy.transform.position.z-1f);
         transform.position = pos;
 
     }

@@ -6,12 +6,10 @@ public class gameScoreShadow : MonoBehaviour {
 
 	void Awake () 
 	{
-		Vector3 temp = transform.position;
-
         // guiCopy must be assigned before Awake. The shadow sits 0.0025 below the source label
         // with z one lower.
-        temp = new Vector3(guiCopy.transform.position.x, guiCopy.transform.position.y - .0025f, guiCopy.transform.position.z - 1);
-		transform.position = temp;
+        Vector3 pos = new Vector3(guiCopy.transform.position.x, guiCopy.transform.position.y - .0025f, guiCopy.transform.position.z - 1);
+		transform.position = pos;
 	}
 	
 	// Update is called once per frame

@@ -10,6 +10,6 @@ public class nunChuckText_Controller : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Concatenating with an empty string turns the count into text.
-		GetComponent<TextMesh>().text = string.Empty + arcadeController.instance.GetNunChuckCount(); ;
+		GetComponent<TextMesh>().text = string.Empty + arcadeController.instance.GetNunChuckCount();
 	}
 }

@@ -15,10 +15,9 @@ public class threeDEETextShadow : MonoBehaviour {
 		else{
 			magicNumber = 0.0825f;
 		}
-		Vector3 temp = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z);
 		// The z of plus one places the shadow behind the copy it follows.
-		temp = new Vector3(guiCopy.transform.position.x + magicNumber, guiCopy.transform.position.y - magicNumber, guiCopy.transform.position.z + 1);
-		this.transform.position = temp;
+		Vector3 pos = new Vector3(guiCopy.transform.position.x + magicNumber, guiCopy.transform.position.y - magicNumber, guiCopy.transform.position.z + 1);
+		this.transform.position = pos;
 	}
 
 	void Update () {
