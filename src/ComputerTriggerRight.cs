@@ -20,7 +20,7 @@ public class ComputerTriggerRight : MonoBehaviour {
 		
 	}
 
-    IEnumerator ResetLefttTriggerCORU()
+    IEnumerator ResetLeftTriggerCORU()
     {
         // The left side stays armed for 0.5125 s after the player exits here.
         yield return new WaitForSeconds(0.5125f);
@@ -49,7 +49,7 @@ public class ComputerTriggerRight : MonoBehaviour {
         if (other.tag == "Player")
         {
             arcadeController.instance.SetCanDropLeftTrue();
-             StartCoroutine(ResetLefttTriggerCORU());
+             StartCoroutine(ResetLeftTriggerCORU());
 
         }
     }

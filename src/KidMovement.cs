@@ -81,7 +81,7 @@ public class KidMovement : MonoBehaviour
         if (rbKid.position.x >= 17 && rbKid.position.y <= -1.5)
         {
             Debug.Log("Bottom:");
-            rbKid.position = TopPosition;
+            rbKid.position = BottomPosition;
         }
 
         else if (rbKid.position.x >= 17 && (rbKid.position.y <= 1 || rbKid.position.y >= -1))
@@ -93,7 +93,7 @@ public class KidMovement : MonoBehaviour
         else if (rbKid.position.x >= 17 && rbKid.position.y >= 3)
         {
             Debug.Log("Top:");
-            rbKid.position = BottomPosition;
+            rbKid.position = TopPosition;
         }
 
 
@@ -107,7 +107,7 @@ public class KidMovement : MonoBehaviour
         if (rbKid.position.x <= -17 && rbKid.position.y <= -1.5)
         {
             Debug.Log("Bottom Left:");
-            rbKid.position = ResetTopPosition;
+            rbKid.position = ResetBottomPosition;
         }
 
         else if (rbKid.position.x <= -17 && (rbKid.position.y <= 1 || rbKid.position.y >= -1))
@@ -119,7 +119,7 @@ public class KidMovement : MonoBehaviour
         else if (rbKid.position.x <= -17 && rbKid.position.y >= 3)
         {
             Debug.Log("Top:");
-            rbKid.position = ResetBottomPosition;
+            rbKid.position = ResetTopPosition;
         }
 
     }

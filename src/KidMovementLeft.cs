@@ -75,7 +75,7 @@ public class KidMovementLeft : MonoBehaviour
         if (rbKid.position.x >= 17 && rbKid.position.y <= -1.5)
         {
             Debug.Log("Bottom:");
-            rbKid.position = TopPosition;
+            rbKid.position = BottomPosition;
         }
 
         else if (rbKid.position.x >= 17 && (rbKid.position.y <= 1 || rbKid.position.y >= -1))
@@ -87,7 +87,7 @@ public class KidMovementLeft : MonoBehaviour
         else if (rbKid.position.x >= 17 && rbKid.position.y >= 3)
         {
             Debug.Log("Top:");
-            rbKid.position = BottomPosition;
+            rbKid.position = TopPosition;
         }
 
 
@@ -101,7 +101,7 @@ public class KidMovementLeft : MonoBehaviour
         if (rbKid.position.x <= -17 && rbKid.position.y <= -1.5)
         {
             Debug.Log("Bottom Left:");
-            rbKid.position = ResetTopPosition;
+            rbKid.position = ResetBottomPosition;
         }
 
         else if (rbKid.position.x <= -17 && (rbKid.position.y <= 1 || rbKid.position.y >= -1))
@@ -113,7 +113,7 @@ public class KidMovementLeft : MonoBehaviour
         else if (rbKid.position.x <= -17 && rbKid.position.y >= 3)
         {
             Debug.Log("Top:");
-            rbKid.position = ResetBottomPosition;
+            rbKid.position = ResetTopPosition;
         }
     }
 

@@ -68,8 +68,8 @@ public class SpawnerKid : MonoBehaviour {
 		GameObject[] objArray = kids.ToArray();
 		// An empty kids list makes Random.Range(0, 0) return 0, which then throws an out-of-range
 		// exception.
-		var getRnd = objArray[Random.Range(0, objArray.Length)];
-		return getRnd;
+		var kid = objArray[Random.Range(0, objArray.Length)];
+		return kid;
 	}
 
 	Vector3 getPos(){

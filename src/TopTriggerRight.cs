@@ -17,7 +17,7 @@ public class TopTriggerRight : MonoBehaviour {
 	/// <summary>
 	/// The left-drop window stays open for this long after the player leaves the right trigger.
 	/// </summary>
-	IEnumerator ResetLefttTriggerCORU(){
+	IEnumerator ResetLeftTriggerCORU(){
 			yield return new WaitForSeconds(1.5125f);
 			arcadeController.instance.SetCanDropTOPLeftFalse();
 	}
@@ -48,7 +48,7 @@ public class TopTriggerRight : MonoBehaviour {
 		if(other.tag == "Player"){
 			// Leaving this trigger arms the left trigger, mirroring TopTriggerLeft.
 			arcadeController.instance.SetCanDropTOPLeftTrue();
-			StartCoroutine(ResetLefttTriggerCORU());
+			StartCoroutine(ResetLeftTriggerCORU());
 		}
 	}
 	IEnumerator ResetChucksTriggerCORU(){

@@ -351,7 +351,7 @@ public class arcadeController : MonoBehaviour
         int kidsInCaveLocal = PlayerPrefs.GetInt("PlayerKidInCave");
         // Every seventh summary runs a bonus round and restarts the counter at 1; the others
         // advance the day.
-        if(bonusRoundCounter == 7){
+        if(bonusRoundCounter == numDaysInAWeek){
             bonusRoundCounter= 1;
             Debug.Log("Do Bonus Round!!!"+bonusRoundCounter);
             StartCoroutine(ShowBonusRoundIntro());    

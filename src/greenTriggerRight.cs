@@ -21,7 +21,7 @@ public class greenTriggerRight : MonoBehaviour
 
     }
 
-    IEnumerator ResetLefttTriggerCORU()
+    IEnumerator ResetLeftTriggerCORU()
     {
         // The left side stays armed for 1.5125 s after the player exits here.
         yield return new WaitForSeconds(1.5125f);
@@ -50,7 +50,7 @@ public class greenTriggerRight : MonoBehaviour
         if (other.tag == "Player")
         {
             arcadeController.instance.SetCanDropGreenLeftTrue();
-            StartCoroutine(ResetLefttTriggerCORU());
+            StartCoroutine(ResetLeftTriggerCORU());
 
         }
     }
